@@ -1,0 +1,51 @@
+using System;
+using System.Windows.Forms;
+using System.Net;
+using System.IO;
+using System.Security.Cryptography;
+using patch;
+
+
+
+namespace Update
+{
+    static class Program
+    {
+        public static RoadURL RoadURL = new RoadURL();
+        
+
+        [STAThread]
+        static void Main(string[] args)
+        {
+            WebClient Client = new WebClient();
+            string ServerURL = RoadURL.GetServerURL();
+
+            string path = RoadURL.Getpath();
+
+            try
+            {
+
+                var directory = Directory.GetCurrentDirectory();
+                
+                var lines = System.IO.File.ReadAllLines(ServerURL + @"\Update.xml", System.Text.Encoding.GetEncoding("EUC-KR"));
+                string foo;
+                foreach (var line in lines)
+                {
+                                       
+                    foo = string.Format(directory+@"\"+"{0}", Path.GetFileName(line));
+                
+                    Client.DownloadFile(line,foo);
+                  
+                    Application.EnableVisualStyles();
+                    Application.SetCompatibleTextRenderingDefault(false);
+                    Application.Run(new Update());
+
+
+                }
+           }
+            catch
+		  {
+		  }
+        }
+    }
+}

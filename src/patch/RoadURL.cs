@@ -1,0 +1,34 @@
+namespace patch
+{
+    public class RoadURL
+    {
+        private string path;
+        private string ServerURL = @"G:\내 드라이브\C#\Server";
+
+        public RoadURL()
+        {
+            ServerURL = string.Empty;
+            path = string.Empty;
+        }
+
+
+        public void SetId(string ServerURL)
+        {
+            this.ServerURL = ServerURL;
+        }
+
+        public string GetServerURL()
+        {
+            return ServerURL;
+        }
+        public void Setpath(string path)
+        {
+            this.path = path;
+        }
+
+        public string Getpath()
+        {
+            return path;
+        }
+    }
+}
