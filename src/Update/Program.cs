@@ -17,6 +17,8 @@ namespace Update
         [STAThread]
         static void Main(string[] args)
         {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
             WebClient Client = new WebClient();
             string ServerURL = RoadURL.GetServerURL();
 
@@ -32,19 +34,18 @@ namespace Update
                 foreach (var line in lines)
                 {
                                        
-                    foo = string.Format(directory+@"\"+"{0}", Path.GetFileName(line));
+                    foo = string.Format(@"{0}\{1}", directory, Path.GetFileName(line));
                 
                     Client.DownloadFile(line,foo);
                   
-                    Application.EnableVisualStyles();
-                    Application.SetCompatibleTextRenderingDefault(false);
                     Application.Run(new Update());
 
 
                 }
            }
-            catch
+            catch (Exception e)
 		  {
+                MessageBox.Show(e.Message, "Update");
 		  }
         }
     }

@@ -7,7 +7,6 @@ namespace patch
 
         public RoadURL()
         {
-            ServerURL = string.Empty;
             path = string.Empty;
         }
 
