@@ -30,13 +30,13 @@ namespace Update
                 var directory = Directory.GetCurrentDirectory();
                 
                 var lines = System.IO.File.ReadAllLines(ServerURL + @"\Update.xml", System.Text.Encoding.GetEncoding("EUC-KR"));
-                string foo;
+                string targetPath;
                 foreach (var line in lines)
                 {
                                        
-                    foo = string.Format(@"{0}\{1}", directory, Path.GetFileName(line));
+                    targetPath = string.Format(@"{0}\{1}", directory, Path.GetFileName(line));
                 
-                    Client.DownloadFile(line,foo);
+                    Client.DownloadFile(line,targetPath);
                   
                     Application.Run(new Update());
 
