@@ -11,7 +11,7 @@ namespace patch
         }
 
 
-        public void SetId(string ServerURL)
+        public void SetServerURL(string ServerURL)
         {
             this.ServerURL = ServerURL;
         }
